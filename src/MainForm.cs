@@ -39,7 +39,7 @@ namespace DiskAlarm
         /// <summary>
         /// Alarm temperature setting in Celsius
         /// </summary>
-        private UInt32 alarm_C = 50;
+        public static UInt32 alarm_C = 50;
 
 		/// <summary>
 		/// Alarm temperature setting in Celsius (double)
@@ -94,17 +94,32 @@ namespace DiskAlarm
         /// <summary>
         /// SMART's list count.
         /// </summary>
-        public int smart_nbr = 1;
+        public static int smart_nbr = 1;
 
         /// <summary>
         /// Current SMART selection.
         /// </summary>
-        public int smart_index;
+        public static int smart_index;
 
         /// <summary>
         /// String HD to display.
         /// </summary>
         public string str_HD = "";
+
+        /// <summary>
+        /// Read by the Graph window: the program's start, each reading (key = seconds since
+        /// start_time, value = °C + 1000 × smart_index), the unit, the disk shown, and the
+        /// graph options, fixed in this version.
+        /// </summary>
+        public static DateTime start_time = DateTime.Now;
+        public static System.Collections.Generic.Dictionary<uint, uint> timetempCollection = new System.Collections.Generic.Dictionary<uint, uint>();
+        public static System.Collections.Generic.Dictionary<uint, uint> sleepCollection = new System.Collections.Generic.Dictionary<uint, uint>();
+        public static string str_C_or_F = "C";
+        public static string HD_Model = "";
+        public static string HD_Size = "";
+        public static int x_offset = 0;
+        public static bool graph_title_default = true, graph_title_date = false, graph_title_hd_infos = false;
+        public static bool graph_lines_X = true, graph_lines_Y = true, graph_lines_Alarm = true, graph_lines_Mouse = true, graph_xoffset = true;
 
 		/// <summary>
 		///  Classe HardDisk
@@ -224,10 +239,10 @@ namespace DiskAlarm
                 }
                 // A count of zero means no drive answered the SMART query. Monitoring then stops
                 // until the form is reloaded.
-                this.smart_nbr = this.smartCollection.Count;
+                smart_nbr = this.smartCollection.Count;
 
                 // test if no smart values
-                if (this.smart_nbr == 0)
+                if (smart_nbr == 0)
                 {
                     this.timer1.Enabled = false;
                     this.comboBox_HDlist.Enabled = false;
@@ -241,7 +256,7 @@ namespace DiskAlarm
                 else
                 {
                     // if 1 smart only 
-                    if (this.smart_nbr == 1)
+                    if (smart_nbr == 1)
                     {
                         this.str_HD = "";
                     }
@@ -253,7 +268,7 @@ namespace DiskAlarm
 
                         this.comboBox_HDlist.Items.Clear();
                         string str_item;
-                        for (Int32 j = 0; j < this.smart_nbr; j++)
+                        for (Int32 j = 0; j < smart_nbr; j++)
                         {
                             str_item = "HD" + j.ToString();
                             // The combo box is sorted, so inserting at position 0 still lists HD0,
@@ -318,6 +333,8 @@ namespace DiskAlarm
 
                             // display model and size
                             this.textBox_HDmodel.Text = str_textBox_HDmodel;
+                            HD_Model = hard_hd.Model;
+                            HD_Size = str_hd_size;
                         }
 
                         // start smartCollection
@@ -421,7 +438,7 @@ namespace DiskAlarm
             try
             {
                 // Save smartCollection count
-                int smart_count_saved = this.smart_nbr;
+                int smart_count_saved = smart_nbr;
 
                 // Remove smartCollection from memory
                 smartCollection.Clear();
@@ -437,10 +454,10 @@ namespace DiskAlarm
                         cnt_smart++;
                     }
                 }
-                this.smart_nbr = this.smartCollection.Count;
+                smart_nbr = this.smartCollection.Count;
 
                 // test if no smart values
-                if (this.smart_nbr == 0)
+                if (smart_nbr == 0)
                 {
                     this.timer1.Enabled = false;
                     this.comboBox_HDlist.Enabled = false;
@@ -453,26 +470,26 @@ namespace DiskAlarm
                 else
                 {
                     // SMART count different ? 
-                    if (smart_count_saved != this.smart_nbr)
+                    if (smart_count_saved != smart_nbr)
                     {
                         this.comboBox_HDlist.Items.Clear();
                         String str_item;
-                        for (Int32 j = 0; j < this.smart_nbr; j++)
+                        for (Int32 j = 0; j < smart_nbr; j++)
                         {
                              str_item = "HD" + j.ToString();
                              this.comboBox_HDlist.Items.Insert(0, str_item);
                         }
-                        this.smart_index = 0;
+                        smart_index = 0;
                         this.str_HD = "HD0 = ";
                     }
-                    else if (this.smart_nbr == 1)
+                    else if (smart_nbr == 1)
                     {
                         this.str_HD = "";
                     }
                     else
                     {
                         // The prefix follows the drive currently chosen in the combo box.
-                        this.str_HD = "HD" + this.smart_index + " = ";
+                        this.str_HD = "HD" + smart_index + " = ";
                     }
 
                     // HD
@@ -517,7 +534,7 @@ namespace DiskAlarm
                     {
                         // When there are at least as many disks as SMART entries, smart_index is
                         // always a valid position in hdCollection.
-                        if (this.smart_nbr <= this.hd_nbr)
+                        if (smart_nbr <= this.hd_nbr)
                         {
                             HardDisk hard_hd = (HardDisk)hdCollection[smart_index];
                             // display size in GB 
@@ -528,6 +545,8 @@ namespace DiskAlarm
 
                             // display model and size
                             this.textBox_HDmodel.Text = str_textBox_HDmodel;
+                            HD_Model = hard_hd.Model;
+                            HD_Size = str_hd_size;
                         }
                         else
                             // more SMART entries than hard disks:
@@ -544,6 +563,8 @@ namespace DiskAlarm
 
                                 // display model and size
                                 this.textBox_HDmodel.Text = str_textBox_HDmodel;
+                                HD_Model = hard_hd.Model;
+                                HD_Size = str_hd_size;
                             }
                             else
                             {
@@ -582,6 +603,9 @@ namespace DiskAlarm
 
 					// double to UInt32
 					temperature_F = (UInt32)d_temperature_F;
+
+					// record the reading for the Graph window
+					timetempCollection[(uint)(DateTime.Now - start_time).TotalSeconds] = temperature_C + 1000 * (uint)smart_index;
 
 					// displays in °C
 					if(radioButton_C.Checked == true)
@@ -951,6 +975,7 @@ namespace DiskAlarm
 			{
 				// label alarme °C
 				label_alarm_degre.Text = "°C";
+				str_C_or_F = "C";
 
 				// textBox alarme °C
 				textBox_Alarm.Text = alarm_C.ToString();
@@ -959,6 +984,7 @@ namespace DiskAlarm
 			{
 				// label alarme °F
 				label_alarm_degre.Text = "°F";
+				str_C_or_F = "F";
 
 				// textBox alarme °F
 				textBox_Alarm.Text = alarm_F.ToString();
@@ -1044,7 +1070,7 @@ namespace DiskAlarm
         {
             // SelectedIndex is used as the SMART key and the disk-list position. The new drive is
             // read on the next timer tick.
-            this.smart_index = comboBox_HDlist.SelectedIndex;
+            smart_index = comboBox_HDlist.SelectedIndex;
         }
 
 		protected override void Dispose( bool disposing )
