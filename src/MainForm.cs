@@ -227,6 +227,9 @@ namespace DiskAlarm
                 // MSStorageDriver_ATAPISmartData returns one instance per drive that reports SMART
                 // data. Entries are keyed 0, 1, 2… in query order, and that key is the index the
                 // rest of the form uses for the selected drive.
+                // Mono raises Load again when the window is recreated (ShowInTaskbar), so the
+                // entries are read afresh as timer1_Tick does.
+                smartCollection.Clear();
                 using (ManagementObjectSearcher searcher_smart = new ManagementObjectSearcher(@"root\WMI", "SELECT * FROM MSStorageDriver_ATAPISmartData"))
                 {
                     Int32 cnt_smart = 0;
@@ -940,7 +943,8 @@ namespace DiskAlarm
 				// entry point.
 				this.ShowInTaskbar=false;
 			}
-			else
+			// Application.Exit closes this form again; Mono's does not guard against that re-entry.
+			else if (e.CloseReason != CloseReason.ApplicationExitCall)
 			{
 				// arrete l'application
 				Application.Exit();
