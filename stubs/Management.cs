@@ -62,7 +62,7 @@ namespace System.Management
 	/// </summary>
 	public class ManagementObjectSearcher : IDisposable
 	{
-		public const string DataVariable = "DISKALARM_WMI_DATA";
+		private const string DataVariable = "DISKALARM_WMI_DATA";
 
 		private readonly string className;
 
