@@ -54,7 +54,9 @@ public class MainFormTests
 					form = App.Start(data[i]);
 				}
 			});
-			Assert.StartsWith(expected[i], App.Message(box));
+			// the WMI error ends with the failure's own message
+			string message = App.Message(box);
+			Assert.Equal(expected[i], i < 2 ? message : message.Substring(0, expected[i].Length));
 			Assert.False(App.Get<System.Windows.Forms.Timer>(form, "timer1").Enabled);
 			Assert.False(App.Get<ComboBox>(form, "comboBox_HDlist").Enabled);
 			form.Dispose();
