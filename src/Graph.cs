@@ -195,6 +195,7 @@ namespace DiskAlarm
 				//Ecart alarme
 				if(MainForm.graph_lines_Alarm)
 				{
+					oPen.Dispose();
 					oPen = new Pen(Color.Orange);
 					oPen.DashStyle = DashStyle.Dash;
 					oGraphics.DrawLine(oPen, 0, ref_alarm, w, ref_alarm);
@@ -281,6 +282,7 @@ namespace DiskAlarm
 				int nbr_points = colTimeTempPoint.Count;
 				for (int j = 1; j < nbr_points; j++)
 				{				
+					oPen.Dispose();
 					Point self_p = colTimeTempPoint[j];
 					// A sleep marker takes the Y of the following point, or of the previous point
 					// if it is last. It is drawn as a dotted green segment from the previous
@@ -330,6 +332,7 @@ namespace DiskAlarm
 					// Hovering refreshes every 100 ms so the cursor follows the mouse; otherwise
 					// the interval is 250 ms.
 					timer1.Interval = 100;
+					oPen.Dispose();
 					oPen = new Pen(Color.DarkRed);
 					oPen.DashStyle = DashStyle.Dash;
 					oGraphics.DrawLine(oPen, x_mouse, 0, x_mouse, h);
@@ -499,7 +502,13 @@ namespace DiskAlarm
 						}
 					}
 				}
+				Image old_image = pictureBox1.Image;
 				pictureBox1.Image = oBitmap;
+				if (old_image != null)
+				{
+					old_image.Dispose();
+				}
+				oPen.Dispose();
 				oGraphics.Dispose();
 				GC.Collect();
 			}

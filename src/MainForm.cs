@@ -464,6 +464,7 @@ namespace DiskAlarm
                 {
                     this.timer1.Enabled = false;
                     this.comboBox_HDlist.Enabled = false;
+                    MainForm.b_alarm = false;
 
                     this.textBox_HDmodel.Text = "";
 
@@ -594,6 +595,16 @@ namespace DiskAlarm
                             break;
                         }
                     }
+                    // A drive without attribute 194 has no temperature to show. Its reading is
+                    // skipped, and polling goes on so that another drive can be chosen.
+                    if (SMART_id != 194)
+                    {
+                        b_alarm = false;
+                        label_temperature.Text = "";
+                        this.Text = "DiskAlarm";
+                        notifyIcon1.Text = "DiskAlarm";
+                        return;
+                    }
                     
                     //
                     temperature_C = (UInt32)smart_values[i + 5];
@@ -615,7 +626,7 @@ namespace DiskAlarm
 					{
 						// Only the value for the displayed unit is refreshed from its double. The
 						// comparison below always uses Celsius, whichever unit is shown.
-						alarm_C=(UInt32)d_alarm_C;
+						alarm_C=(UInt32)Math.Ceiling(d_alarm_C);
 					}else
 					{
 						alarm_F=(UInt32)d_alarm_F;
@@ -787,7 +798,8 @@ namespace DiskAlarm
 
 					// (F - 32) * 5/9 = Celsius
 					d_alarm_C = (((double)temperature-32)*5)/9;
-					alarm_C=(UInt32)d_alarm_C;
+					// rounded up, so that the alarm does not sound below the chosen °F
+					alarm_C=(UInt32)Math.Ceiling(d_alarm_C);
 				}
 
 				// Clears any earlier error mark once a valid value has been stored.
@@ -930,10 +942,10 @@ namespace DiskAlarm
         private void MainFormFormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
 			// si on veut être notifier dans la barre systeme, il ne faut pas quitter
-			if(checkBox_systray.Checked == true)
+			if(checkBox_systray.Checked == true && e.CloseReason == CloseReason.UserClosing)
 			{
-				// Closing with System Tray checked only hides the form. The tray menu's Exit is
-				// then the way to quit.
+				// Closing the window with System Tray checked only hides the form. The tray
+				// menu's Exit is then the way to quit; a session that ends closes it.
 				e.Cancel = true;
 
 				notifyIcon1.Visible = true;
@@ -971,7 +983,7 @@ namespace DiskAlarm
 			// doubles.
 			temperature_F=(UInt32)d_temperature_F;
 
-			alarm_C=(UInt32)d_alarm_C;
+			alarm_C=(UInt32)Math.Ceiling(d_alarm_C);
 			alarm_F=(UInt32)d_alarm_F;
 
 			// choix celsius

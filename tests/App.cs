@@ -57,9 +57,9 @@ internal static class App
 	/// <summary>
 	/// Calls an event handler, as its control or timer does.
 	/// </summary>
-	public static void Raise(object owner, string handler)
+	public static void Raise(object owner, string handler, EventArgs args = null)
 	{
-		owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+		owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, args ?? EventArgs.Empty });
 	}
 
 	/// <summary>

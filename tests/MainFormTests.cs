@@ -88,6 +88,14 @@ public class MainFormTests
 			Tick(form);
 			Assert.Equal("HD1 = 44°C - DiskAlarm", form.Text);
 			Assert.Equal("Hitachi HDS721616PLA380 ATA Device\r\n164 GB", App.Text(form, "textBox_HDmodel"));
+
+			// a drive without a temperature shows none, and the others are still read
+			App.Write(App.Sample("two-disks.txt").Replace("194 34 0 44", "190 34 0 44"));
+			Assert.Null(App.CloseModal(delegate { Tick(form); }));
+			Assert.Equal("", App.Text(form, "label_temperature"));
+			App.Get<ComboBox>(form, "comboBox_HDlist").SelectedIndex = 0;
+			Tick(form);
+			Assert.Equal("HD0 = 38°C - DiskAlarm", form.Text);
 		}
 	}
 
@@ -221,6 +229,14 @@ public class MainFormTests
 
 		App.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
 		Assert.True(form.IsDisposed);
+
+		// the end of the session is not held up by the tray
+		form = App.Start(App.Sample("one-disk.txt"));
+		App.Get<CheckBox>(form, "checkBox_systray").Checked = true;
+		FormClosingEventArgs shutdown = new FormClosingEventArgs(CloseReason.WindowsShutDown, false);
+		App.Raise(form, "MainFormFormClosing", shutdown);
+		Assert.False(shutdown.Cancel);
+		form.Dispose();
 	}
 
 	[Fact]
