@@ -341,7 +341,7 @@ namespace DiskAlarm
                         }
 
                         // start smartCollection
-                        this.smart_values = (Byte[])this.smartCollection[0]; 
+                        this.smart_values = this.smartCollection[0]; 
 
                         Byte SMART_id = 0;
                         // scan smart through range sector
@@ -374,10 +374,10 @@ namespace DiskAlarm
 
                         }
                         //
-                        temperature_C = (UInt32)smart_values[i+5];
+                        temperature_C = smart_values[i+5];
 
 						// int to double
-						d_temperature_C = (Double)temperature_C;
+						d_temperature_C = temperature_C;
 
 						// double
 						d_temperature_F = (d_temperature_C*9/5) + 32;
@@ -577,7 +577,7 @@ namespace DiskAlarm
                     }
 
                     // smart_index==#HD get by comboBox_HDlist.addItem(x)
-                     this.smart_values = (Byte[])this.smartCollection[smart_index]; 
+                     this.smart_values = this.smartCollection[smart_index]; 
 
                     Byte SMART_id = 0;
                     // scan smart through range sector
@@ -607,10 +607,10 @@ namespace DiskAlarm
                     }
                     
                     //
-                    temperature_C = (UInt32)smart_values[i + 5];
+                    temperature_C = smart_values[i + 5];
 
 					// int to double
-					d_temperature_C = (Double)temperature_C;
+					d_temperature_C = temperature_C;
 
 					// double
 					d_temperature_F = (d_temperature_C*9/5) + 32;
@@ -784,7 +784,7 @@ namespace DiskAlarm
 
 				if(radioButton_C.Checked == true)
 				{
-					d_alarm_C = (Double)temperature;
+					d_alarm_C = temperature;
 					alarm_C=(UInt32)d_alarm_C;
 
 					// Both units are kept in step. Example: 50°C gives 122°F.
@@ -793,7 +793,7 @@ namespace DiskAlarm
 				}
 				else
 				{
-					d_alarm_F = (Double)temperature;
+					d_alarm_F = temperature;
 					alarm_F=(UInt32)d_alarm_F;
 
 					// (F - 32) * 5/9 = Celsius
