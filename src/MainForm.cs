@@ -67,7 +67,7 @@ namespace DiskAlarm
 		private Double d_temperature_F = 32;
 
         /// <summary>
-        /// Hard disk count.
+        /// Hard disks detected.
         /// </summary>
 		public ArrayList hdCollection = new ArrayList();
 
@@ -77,7 +77,7 @@ namespace DiskAlarm
 		private Thread t_alarm;
 
         /// <summary>
-        /// SMART values count.
+        /// Hard disk count.
         /// </summary>
         public int hd_nbr = 1;
 
