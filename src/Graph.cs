@@ -128,13 +128,13 @@ namespace DiskAlarm
 				}
 				// Pixel row of the alarm temperature, on the same mapping as the samples. For
 				// example, h=350 with alarm 50°C gives 100.
-				ref_alarm = (int)Math.Round((double)h - (double)MainForm.alarm_C * (double)h / y_scale);
+				ref_alarm = (int)Math.Round(h - (double)MainForm.alarm_C * h / y_scale);
 				//Lignes Y
 				if(MainForm.graph_lines_Y)
 				{
 					// Each grid row is 10°C (70/7). A grid line is skipped only when the alarm
 					// line would be drawn over the same row.
-					if(ref_alarm != (int)Math.Round(6.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(6.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, 6*h/7, w, 6*h/7);
 					}					
@@ -142,7 +142,7 @@ namespace DiskAlarm
 					{
 						oGraphics.DrawLine(oPen, 0, 6*h/7, w, 6*h/7);
 					}
-					if(ref_alarm != (int)Math.Round(5.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(5.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, 5*h/7, w, 5*h/7);
 					}
@@ -150,7 +150,7 @@ namespace DiskAlarm
 					{
 						oGraphics.DrawLine(oPen, 0, 5*h/7, w, 5*h/7);
 					}
-					if(ref_alarm != (int)Math.Round(4.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(4.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, 4*h/7, w, 4*h/7);
 					}
@@ -158,7 +158,7 @@ namespace DiskAlarm
 					{
 						oGraphics.DrawLine(oPen, 0, 4*h/7, w, 4*h/7);
 					}
-					if(ref_alarm != (int)Math.Round(3.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(3.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, 3*h/7, w, 3*h/7);
 					}
@@ -166,7 +166,7 @@ namespace DiskAlarm
 					{
 						oGraphics.DrawLine(oPen, 0, 3*h/7, w, 3*h/7);
 					}
-					if(ref_alarm != (int)Math.Round(2.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(2.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, 2*h/7, w, 2*h/7);
 					}
@@ -174,7 +174,7 @@ namespace DiskAlarm
 					{
 						oGraphics.DrawLine(oPen, 0, 2*h/7, w, 2*h/7);
 					}
-					if(ref_alarm != (int)Math.Round(1.0 * (double)h / 7.0))
+					if(ref_alarm != (int)Math.Round(1.0 * h / 7.0))
 					{
 						oGraphics.DrawLine(oPen, 0, h/7, w, h/7);
 					}
@@ -216,7 +216,7 @@ namespace DiskAlarm
 					// The break relies on keys arriving in ascending seconds, since later samples
 					// would fall past the right edge. For example, x_scale 3600 with x_offset 0
 					// stops after key 3599.
-					if ((long)uintp.Key > x_scale - 1 - x_offset)
+					if (uintp.Key > x_scale - 1 - x_offset)
 					{
 						break;
 					}
@@ -226,7 +226,7 @@ namespace DiskAlarm
 					// point.
 					if (u_degrees >= 100000)
 					{
-						x = w * (int)((long)uintp.Key + x_offset) / x_scale;
+						x = w * (int)(uintp.Key + x_offset) / x_scale;
 						y = (int)u_degrees;
 						if (colTimeTempPoint.Count != 0)
 						{
@@ -269,10 +269,10 @@ namespace DiskAlarm
 								}
 								u_degrees -= 1000;
 							}
-							x = (int)Math.Round((double)w *(double)((long)uintp.Key + x_offset) / (double)x_scale);
+							x = (int)Math.Round((double)w * (uintp.Key + x_offset) / x_scale);
 							// y_scale is the temperature at the top edge. For example, h=350 and
 							// 40°C gives 350 - 40*350/70 = 150.
-							y = (int)Math.Round((double)h - (double)u_degrees * (double)h / y_scale);
+							y = (int)Math.Round(h - (double)u_degrees * h / y_scale);
 							colTimeTempPoint.Add(new Point(x, y));
 							last_time = uintp.Key;
 							last_temp = u_degrees;
@@ -416,8 +416,8 @@ namespace DiskAlarm
 					// overrides the lookup with the 100000 sleep value.
 					foreach (KeyValuePair<uint,uint> uintp2 in MainForm.sleepCollection)
 					{
-						u1 = w * (int)((long)uintp2.Key + x_offset) / x_scale;
-						u2 = w * (int)((long)uintp2.Value + x_offset) / x_scale;
+						u1 = w * (int)(uintp2.Key + x_offset) / x_scale;
+						u2 = w * (int)(uintp2.Value + x_offset) / x_scale;
 						if (x_mouse > u1 && x_mouse <= u2)
 						{
 							m_temp = 100000;
@@ -439,7 +439,7 @@ namespace DiskAlarm
 					{
 						// Converts the pixel row back to degrees. For example, Y=150 and h=350
 						// give 200*70/350 = 40.
-						mouse_degree = (int)Math.Round((double)(h - m_temp) * y_scale / (double)h);
+						mouse_degree = (int)Math.Round((h - m_temp) * y_scale / h);
 						if (mouse_degree >= MainForm.alarm_C)
 						{
 							label_last_temp.ForeColor = Color.Red;
