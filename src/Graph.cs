@@ -230,8 +230,7 @@ namespace DiskAlarm
 						y = (int)u_degrees;
 						if (colTimeTempPoint.Count != 0)
 						{
-							Point last_p = colTimeTempPoint[colTimeTempPoint.Count - 1];
-							if (last_p.Y < 100000)
+							if (colTimeTempPoint[colTimeTempPoint.Count - 1].Y < 100000)
 							{
 								colTimeTempPoint.Add(new Point(x, y));
 							}
@@ -283,26 +282,22 @@ namespace DiskAlarm
 				for (int j = 1; j < nbr_points; j++)
 				{				
 					oPen.Dispose();
-					Point self_p = colTimeTempPoint[j];
 					// A sleep marker takes the Y of the following point, or of the previous point
 					// if it is last. It is drawn as a dotted green segment from the previous
 					// point, so the chart never plots the 100000 value itself.
-					if (self_p.Y >= 100000)
+					if (colTimeTempPoint[j].Y >= 100000)
 					{
 						oPen = new Pen(Color.LightGreen, 2.0f);
 						oPen.DashStyle = DashStyle.Dot;
-						Point p_sleep = colTimeTempPoint[j];
-						int x_sleep = p_sleep.X;
+						int x_sleep = colTimeTempPoint[j].X;
 						int y_sleep = 0;
 						if (nbr_points >= j + 2)
 						{
-							Point p_play = colTimeTempPoint[j + 1];
-							y_sleep = p_play.Y;
+							y_sleep = colTimeTempPoint[j + 1].Y;
 						}
 						else
 						{
-							Point p_last = colTimeTempPoint[j - 1];
-							y_sleep = p_last.Y;
+							y_sleep = colTimeTempPoint[j - 1].Y;
 						}
 						colTimeTempPoint[j] = new Point(x_sleep, y_sleep);
 					}
@@ -320,8 +315,7 @@ namespace DiskAlarm
 						}
 						oPen.DashStyle = DashStyle.Solid;
 					}
-					Point p_f1 = colTimeTempPoint[j - 1];
-					if (p_f1.Y != 0)
+					if (colTimeTempPoint[j - 1].Y != 0)
 					{
 						oGraphics.DrawLine(oPen, colTimeTempPoint[j - 1], colTimeTempPoint[j]);
 					}
@@ -378,8 +372,7 @@ namespace DiskAlarm
 					label_x5.Text = dt_t_t.ToLongTimeString();
 					label_x_time.Text = "";
 					int m_temp = 0;
-					int nbr_points2 = colTimeTempPoint.Count;
-					if (nbr_points2 == 0)
+					if (nbr_points == 0)
 					{
 						m_temp = 0;
 					}
@@ -388,18 +381,17 @@ namespace DiskAlarm
 						// m_temp holds a pixel Y, not degrees. 0 means no data under the cursor.
 						// The loop keeps the Y of the last point at or left of the cursor, or of
 						// an exact match.
-						if (x_mouse < colTimeTempPoint[0].X || x_mouse > colTimeTempPoint[nbr_points2 - 1].X)
+						if (x_mouse < colTimeTempPoint[0].X || x_mouse > colTimeTempPoint[nbr_points - 1].X)
 						{
 							m_temp = 0;
 						}
 						else
 						{
-							for (int k = 0; k < nbr_points2; k++)
+							for (int k = 0; k < nbr_points; k++)
 							{
 								if (x_mouse == colTimeTempPoint[k].X)
 								{
-									Point p_acc = colTimeTempPoint[k];
-									m_temp = p_acc.Y;
+									m_temp = colTimeTempPoint[k].Y;
 									break;
 								}
 								if (x_mouse <= colTimeTempPoint[k].X)
