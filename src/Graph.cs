@@ -332,8 +332,8 @@ namespace DiskAlarm
 					oGraphics.DrawLine(oPen, x_mouse, 0, x_mouse, h);
 					// Inverse of the plot mapping. For example, x_mouse 300, w 600 and x_scale
 					// 3600 give 1800 s after start_time, minus x_offset.
-					int last_sec = x_mouse * x_scale / w - x_offset;
-					DateTime dt_temp = MainForm.start_time.AddSeconds(last_sec);
+					int mouse_sec = x_mouse * x_scale / w - x_offset;
+					DateTime dt_temp = MainForm.start_time.AddSeconds(mouse_sec);
 					if (MainForm.graph_title_default)
 					{
 						label_last_time.Text = "Time: " + dt_temp.ToLongTimeString();
@@ -346,44 +346,43 @@ namespace DiskAlarm
 					{
 						label_last_time.Text = "Time: " + dt_temp.ToLongTimeString();
 					}
-					int t_t = -x_offset;
-					DateTime dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					int temp_t = -x_offset;
+					DateTime dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x0.ForeColor = Color.DarkRed;
-					label_x0.Text = dt_t_t.ToLongTimeString();
-					t_t = x_scale / 6 - x_offset;
-					dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					label_x0.Text = dt_t.ToLongTimeString();
+					temp_t = x_scale / 6 - x_offset;
+					dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x1.ForeColor = Color.DarkRed;
-					label_x1.Text = dt_t_t.ToLongTimeString();
-					t_t = x_scale * 2 / 6 - x_offset;
-					dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					label_x1.Text = dt_t.ToLongTimeString();
+					temp_t = x_scale * 2 / 6 - x_offset;
+					dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x2.ForeColor = Color.DarkRed;
-					label_x2.Text = dt_t_t.ToLongTimeString();
-					t_t = x_scale * 3 / 6 - x_offset;
-					dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					label_x2.Text = dt_t.ToLongTimeString();
+					temp_t = x_scale * 3 / 6 - x_offset;
+					dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x3.ForeColor = Color.DarkRed;
-					label_x3.Text = dt_t_t.ToLongTimeString();
-					t_t = x_scale * 4 / 6 - x_offset;
-					dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					label_x3.Text = dt_t.ToLongTimeString();
+					temp_t = x_scale * 4 / 6 - x_offset;
+					dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x4.ForeColor = Color.DarkRed;
-					label_x4.Text = dt_t_t.ToLongTimeString();
-					t_t = x_scale * 5 / 6 - x_offset;
-					dt_t_t = MainForm.start_time.AddSeconds(t_t);
+					label_x4.Text = dt_t.ToLongTimeString();
+					temp_t = x_scale * 5 / 6 - x_offset;
+					dt_t = MainForm.start_time.AddSeconds(temp_t);
 					label_x5.ForeColor = Color.DarkRed;
-					label_x5.Text = dt_t_t.ToLongTimeString();
+					label_x5.Text = dt_t.ToLongTimeString();
 					label_x_time.Text = "";
-					int m_temp = 0;
+					int y_under_mouse = 0;
 					if (nbr_points == 0)
 					{
-						m_temp = 0;
+						y_under_mouse = 0;
 					}
 					else
 					{
-						// m_temp holds a pixel Y, not degrees. 0 means no data under the cursor.
-						// The loop keeps the Y of the last point at or left of the cursor, or of
-						// an exact match.
+						// 0 means no data under the cursor. The loop keeps the Y of the last point
+						// at or left of the cursor, or of an exact match.
 						if (x_mouse < colTimeTempPoint[0].X || x_mouse > colTimeTempPoint[nbr_points - 1].X)
 						{
-							m_temp = 0;
+							y_under_mouse = 0;
 						}
 						else
 						{
@@ -391,38 +390,38 @@ namespace DiskAlarm
 							{
 								if (x_mouse == colTimeTempPoint[k].X)
 								{
-									m_temp = colTimeTempPoint[k].Y;
+									y_under_mouse = colTimeTempPoint[k].Y;
 									break;
 								}
 								if (x_mouse <= colTimeTempPoint[k].X)
 								{
 									break;
 								}
-								m_temp = colTimeTempPoint[k].Y;
+								y_under_mouse = colTimeTempPoint[k].Y;
 							}
 						}
 					}
-					int u1 = 0;
-					int u2 = 0;
+					int x_sleep_start = 0;
+					int x_sleep_end = 0;
 					// Each entry is a start and end in seconds. A cursor inside a sleep span
 					// overrides the lookup with the 100000 sleep value.
 					foreach (KeyValuePair<uint,uint> uintp2 in MainForm.sleepCollection)
 					{
-						u1 = w * (int)(uintp2.Key + x_offset) / x_scale;
-						u2 = w * (int)(uintp2.Value + x_offset) / x_scale;
-						if (x_mouse > u1 && x_mouse <= u2)
+						x_sleep_start = w * (int)(uintp2.Key + x_offset) / x_scale;
+						x_sleep_end = w * (int)(uintp2.Value + x_offset) / x_scale;
+						if (x_mouse > x_sleep_start && x_mouse <= x_sleep_end)
 						{
-							m_temp = 100000;
+							y_under_mouse = 100000;
 							break;
 						}
 					}
 					int mouse_degree = 0;
-					if (m_temp == 0)
+					if (y_under_mouse == 0)
 					{
 						label_last_temp.ForeColor = Color.Blue;
 						label_last_temp.Text = "Temperature: ??";
 					}
-					else if (m_temp == 100000)
+					else if (y_under_mouse == 100000)
 					{
 						label_last_temp.ForeColor = Color.Green;
 						label_last_temp.Text = "Temperature: (Sleep)";
@@ -431,7 +430,7 @@ namespace DiskAlarm
 					{
 						// Converts the pixel row back to degrees. For example, Y=150 and h=350
 						// give 200*70/350 = 40.
-						mouse_degree = (int)Math.Round((h - m_temp) * y_scale / h);
+						mouse_degree = (int)Math.Round((h - y_under_mouse) * y_scale / h);
 						if (mouse_degree >= MainForm.alarm_C)
 						{
 							label_last_temp.ForeColor = Color.Red;
