@@ -478,19 +478,17 @@ namespace DiskAlarm
 						label_last_temp.Text = "Last Temperature: ??";
 					}
 					DateTime dt_temp2 = MainForm.start_time.AddSeconds(last_time);
+					if (MainForm.graph_title_default)
 					{
-						if (MainForm.graph_title_default)
-						{
-							label_last_time.Text = "Last Time: " + dt_temp2.ToLongTimeString();
-						}
-						else if (MainForm.graph_title_date)
-						{
-							label_last_time.Text = "Last Time: " + dt_temp2.ToString();
-						}
-						else
-						{
-							label_last_time.Text = "Last Time: " + dt_temp2.ToLongTimeString();
-						}
+						label_last_time.Text = "Last Time: " + dt_temp2.ToLongTimeString();
+					}
+					else if (MainForm.graph_title_date)
+					{
+						label_last_time.Text = "Last Time: " + dt_temp2.ToString();
+					}
+					else
+					{
+						label_last_time.Text = "Last Time: " + dt_temp2.ToLongTimeString();
 					}
 				}
 				Image old_image = pictureBox1.Image;
